@@ -17,7 +17,6 @@ using Plugins.Samples;
 using Plugins.Samples.ViewModels;
 using Plugins.Newsletters;
 using Plugins.Newsletters.ViewModels;
-using PCLStorage;
 using Shared.Core.Infrastructure;
 using Shared.Core.Infrastructure.Analytics;
 using Shared.Core.Infrastructure.Configuration;
@@ -27,7 +26,6 @@ using Shared.Core.Infrastructure.PluginFramework;
 using Shared.Core.Infrastructure.Services;
 using Shared.Core.Infrastructure.Settings;
 using Shared.Core.Models;
-using Shared.Core.NavigationParameters;
 using Shared.Core.ViewModels;
 
 namespace App

@@ -1,4 +1,3 @@
-using Shared.Core.Data.Serialization;
 
 namespace Shared.Core.Infrastructure.Configuration {
 

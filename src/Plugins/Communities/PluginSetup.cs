@@ -1,0 +1,11 @@
+using Shared.Core.Infrastructure.PluginFramework;
+
+namespace Plugins.Communities
+{
+    /// <summary>
+    /// Entry point of the communities service.
+    /// </summary>
+    public class PluginSetup : BasePluginSetup
+    {
+    }
+}

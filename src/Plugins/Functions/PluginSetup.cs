@@ -1,0 +1,11 @@
+using Shared.Core.Infrastructure.PluginFramework;
+
+namespace Plugins.Functions
+{
+    /// <summary>
+    /// Entry point of the functions service.
+    /// </summary>
+    public class PluginSetup : BasePluginSetup
+    {
+    }
+}

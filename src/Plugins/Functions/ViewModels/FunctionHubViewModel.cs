@@ -1,0 +1,15 @@
+using Shared.Core.ViewModels;
+
+namespace Plugins.Functions.ViewModels
+{
+    /// <summary>
+    /// Hub of the functions service.
+    /// </summary>
+    public class FunctionHubViewModel : BaseHubViewModel
+    {
+        protected override IViewModel[] CreatePages()
+        {
+            return new IViewModel[0];
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Shared.Core.Infrastructure.PluginFramework;
+
+namespace Plugins.Newsletters
+{
+    /// <summary>
+    /// Entry point of the newsletters service.
+    /// </summary>
+    public class PluginSetup : BasePluginSetup
+    {
+    }
+}

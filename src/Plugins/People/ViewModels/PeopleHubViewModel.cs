@@ -1,0 +1,15 @@
+using Shared.Core.ViewModels;
+
+namespace Plugins.People.ViewModels
+{
+    /// <summary>
+    /// Hub of the people service.
+    /// </summary>
+    public class PeopleHubViewModel : BaseHubViewModel
+    {
+        protected override IViewModel[] CreatePages()
+        {
+            return new IViewModel[0];
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
+using Shared.Core.Infrastructure;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace App.Tests
+{
+    /// <summary>
+    /// Gives each test run its own settings store and starts the app as the program does.
+    /// </summary>
+    public static class TestEnvironment
+    {
+        [ModuleInitializer]
+        public static void Initialize()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "app-tests-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
+        }
+
+        public static async Task StartAsync(string culture = "en-US")
+        {
+            CultureInfo.CurrentUICulture = new CultureInfo(culture);
+            await Startup.RunAsync();
+        }
+    }
+}
