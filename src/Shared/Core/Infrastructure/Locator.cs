@@ -31,6 +31,15 @@ namespace Shared.Core.Infrastructure
             this.factories[typeof(TService)] = () => this.Create(typeof(TImplementation));
         }
 
+        /// <summary>
+        /// Maps an open generic service type to an open generic implementation, a new object per
+        /// resolve.
+        /// </summary>
+        public void RegisterGeneric(Type service, Type implementation)
+        {
+            this.factories[service] = () => implementation;
+        }
+
         public T Resolve<T>()
         {
             return (T)this.Resolve(typeof(T));
@@ -41,6 +50,11 @@ namespace Shared.Core.Infrastructure
             if (this.factories.TryGetValue(type, out var factory))
             {
                 return factory();
+            }
+
+            if (type.IsGenericType && this.factories.TryGetValue(type.GetGenericTypeDefinition(), out var generic))
+            {
+                return this.Create(((Type)generic()).MakeGenericType(type.GetGenericArguments()));
             }
 
             if (type.IsAbstract || type.IsInterface)

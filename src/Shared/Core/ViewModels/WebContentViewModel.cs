@@ -81,7 +81,7 @@ namespace Shared.Core.ViewModels
         {
             var urlBuilder = new UriBuilder(url);
             urlBuilder.Query = urlBuilder.Query?.Length > 1 ? urlBuilder.Query.Substring(1) + "&" + queryToAppend : queryToAppend;
-            return urlBuilder.ToString();
+            return urlBuilder.Uri.AbsoluteUri;
         }
 
         /// <summary>

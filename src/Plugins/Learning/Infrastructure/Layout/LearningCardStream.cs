@@ -143,6 +143,8 @@ namespace Plugins.Learning.Infrastructure.Layout
 
                     learningResources = new LearningResources
                     {
+                        Title = learningResources.Title,
+                        Path = learningResources.Path,
                         Page = learningResources.Page,
                         Value = learningResources.Value.Where(r => r.Topics.IsNullOrEmpty()
                                                         || r.Topics.OnlyContains(appTopic.Name)

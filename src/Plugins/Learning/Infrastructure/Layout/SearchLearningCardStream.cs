@@ -120,6 +120,8 @@ namespace Plugins.Learning.Infrastructure.Layout
             {
                 learningResources = new LearningResources
                 {
+                    Title = learningResources.Title,
+                    Path = learningResources.Path,
                     Page = learningResources.Page,
                     Value = learningResources.Value.Where(
                         r => " ".Concat(r.Title, // Add a space between to prevent two words on different fields to be considered sequential 

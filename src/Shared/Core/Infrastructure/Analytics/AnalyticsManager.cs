@@ -9,6 +9,12 @@ namespace Shared.Core.Infrastructure.Analytics
     public interface IAnalyticsManager
     {
         void TrackChangePinnedServicesEvent(IList<string> pinnedServiceNames);
+
+        void TrackLoadMoreContentEvent(string serviceName);
+
+        void TrackWelcomeImpressionEvent(string stepName);
+
+        void TrackWelcomeClickEvent(string stepName, string buttonName);
     }
 
     /// <summary>
@@ -19,6 +25,21 @@ namespace Shared.Core.Infrastructure.Analytics
         public void TrackChangePinnedServicesEvent(IList<string> pinnedServiceNames)
         {
             this.Track("ChangePinnedServices", string.Join(",", pinnedServiceNames));
+        }
+
+        public void TrackLoadMoreContentEvent(string serviceName)
+        {
+            this.Track("LoadMoreContent", serviceName);
+        }
+
+        public void TrackWelcomeImpressionEvent(string stepName)
+        {
+            this.Track("WelcomeImpression", stepName);
+        }
+
+        public void TrackWelcomeClickEvent(string stepName, string buttonName)
+        {
+            this.Track("WelcomeClick", stepName + " " + buttonName);
         }
 
         private void Track(string eventName, string value)

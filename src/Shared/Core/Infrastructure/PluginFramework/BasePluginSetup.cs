@@ -1,4 +1,5 @@
 using System;
+using Shared.Core.Infrastructure.Configuration;
 
 namespace Shared.Core.Infrastructure.PluginFramework
 {
@@ -12,6 +13,16 @@ namespace Shared.Core.Infrastructure.PluginFramework
         {
             viewModelType = null;
             return false;
+        }
+
+        /// <summary>
+        /// True when the address starts with the named data source's URL up to its first
+        /// placeholder.
+        /// </summary>
+        protected static bool IsUnderEndpoint(string url, string dataSourceName)
+        {
+            var template = Locator.Instance.Resolve<IConfigurationManager>().Manifest.GetDataSourceUrlTemplate(dataSourceName);
+            return template != null && url != null && url.StartsWith(template.Split('{')[0], StringComparison.OrdinalIgnoreCase);
         }
     }
 }
