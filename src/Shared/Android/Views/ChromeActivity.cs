@@ -28,6 +28,7 @@ namespace Shared.Android.Views
     /// </summary>
     [Activity(
         Name = "android.views.ChromeActivity",
+        MainLauncher = true,
         Label = "@string/app_name",
         Theme = "@style/Theme.Light",
         LaunchMode = LaunchMode.SingleTask,
@@ -88,6 +89,13 @@ namespace Shared.Android.Views
             if (this.CurrentActivityState == ActivityState.Created)
             {
                 this.CreateDependencies();
+                this.SetContentView(Resource.Layout.activity_chrome);
+                this.bottomTabsGuideline = this.FindViewById<AndroidX.ConstraintLayout.Widget.Guideline>(Resource.Id.bottom_tabs_guideline);
+                this.bottomTabs = this.FindViewById<AndroidX.ConstraintLayout.Widget.ConstraintLayout>(Resource.Id.bottom_tabs);
+                this.bottomTabsBehaviour = new BottomTabsBehaviour(this.bottomTabs, this.ViewModel.TabItems);
+                this.bottomTabsBehaviour.ItemSelected += this.OnNavigationItemSelected;
+                this.bottomTabsBehaviour.ItemReselected += this.OnNavigationItemReselected;
+                this.bottomTabsBehaviour.AdjustLayoutAndSize(this.bottomTabsGuideline);
                 // Removing the handler before adding it keeps it from being attached twice if this
                 // path runs again on the same instance.
                 this.SupportFragmentManager.BackStackChanged -= this.OnFragmentBackStackChanged;
