@@ -16,13 +16,7 @@ namespace App.Tests
     {
         private static ChromeActivity Chrome => (ChromeActivity)Device.TopActivity;
 
-        private static string Start(string uri = null)
-        {
-            Device.Reset();
-            Device.RegisterApp(typeof(MainApplication).Assembly, typeof(Shared.Android.Resource));
-            Device.Launch(uri);
-            return Device.PrintScreen();
-        }
+        private static string Start(string uri = null) => TestEnvironment.LaunchApp(uri);
 
         [Fact]
         public async Task TheAppStartsOnExploreWithTheServicesInTheSavedOrderAndSwitchesTabs()

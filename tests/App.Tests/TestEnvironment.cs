@@ -3,6 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
+using AndroidHost;
 using Shared.Core.Infrastructure;
 using Xunit;
 
@@ -20,6 +21,18 @@ namespace App.Tests
         {
             var folder = Path.Combine(Path.GetTempPath(), "app-tests-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
+        }
+
+        /// <summary>
+        /// Starts the Android app on the host stand-in, as the example program does, and gives the
+        /// screen.
+        /// </summary>
+        public static string LaunchApp(string uri = null)
+        {
+            Device.Reset();
+            Device.RegisterApp(typeof(MainApplication).Assembly, typeof(Shared.Android.Resource));
+            Device.Launch(uri);
+            return Device.PrintScreen();
         }
 
         public static async Task StartAsync(string culture = "en-US")

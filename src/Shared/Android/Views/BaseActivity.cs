@@ -42,7 +42,7 @@ namespace Shared.Android.Views
             this.SetTheme(Locator.Instance.Resolve<IThemeSettings>().CurrentTheme == Themes.Dark ? Resource.Style.Theme_Dark : Resource.Style.Theme_Light);
             base.OnCreate(savedInstanceState);
             this.savedInstanceState = savedInstanceState;
-            this.LaunchUri = ToUri(this.Intent);
+            this.LaunchUri = savedInstanceState == null ? ToUri(this.Intent) : null;
             this.CreateViewModel();
             this.CurrentActivityState = ActivityState.Created;
         }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Android.App;
+using Android.OS;
+using Android.Views;
 using AndroidX.Fragment.App;
 using AndroidX.ViewPager.Widget;
 using Shared.Android.Infrastructure.Extensions;
@@ -18,6 +20,7 @@ namespace Shared.Android.Views
         private readonly ViewPager viewPager;
         private readonly IHubViewModel hub;
         private readonly Func<int, BaseFragment> getFragment;
+        private bool attached;
 
         public HubFragmentAdapter(Activity activity, FragmentManager fragmentManager, ViewPager viewPager, IHubViewModel hub, Func<int, BaseFragment> getFragment)
             : base(fragmentManager, 1)
@@ -46,6 +49,21 @@ namespace Shared.Android.Views
         public override Java.Lang.ICharSequence GetPageTitleFormatted(int position)
         {
             return new Java.Lang.String((this.hub.Pages[position] as ITitleProvider)?.Title ?? string.Empty);
+        }
+
+        /// <summary>
+        /// Once the pager has taken this adapter, it moves to the hub's current page.
+        /// </summary>
+        public override void FinishUpdate(ViewGroup container)
+        {
+            base.FinishUpdate(container);
+            var index = this.hub.Pages.IndexOf(this.hub.CurrentPage);
+            if (!this.attached && index > 0)
+            {
+                new Handler(Looper.MainLooper).Post(() => this.viewPager.SetCurrentItem(index, false));
+            }
+
+            this.attached = true;
         }
 
         protected override void Dispose(bool disposing)

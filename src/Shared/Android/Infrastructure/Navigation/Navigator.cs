@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Android.Content;
 using Android.Provider;
 using Shared.Android.Infrastructure.Helpers;
@@ -34,9 +35,27 @@ namespace Shared.Android.Infrastructure.Navigation
                 if ((activity as INavigationHandler)?.HandleNavigation(viewModelType, parameters) != true)
                 {
                     var fragment = (activity as ICanChangeContent)?.ChangeContent(this.navigationRegistry.ResolveViewType(viewModelType));
-                    (fragment as INavigationHandler)?.HandleNavigation(viewModelType, parameters);
+                    if (fragment is INavigationHandler handler && !handler.HandleNavigation(viewModelType, parameters) && fragment.ViewModel is IHubViewModel hub && hub.Pages.Count == 0)
+                    {
+                        this.SelectPageOnceLoaded(hub, viewModelType);
+                    }
                 }
             });
+        }
+
+        /// <summary>
+        /// A new hub gets its pages on its first start; the page asked for becomes its current
+        /// page then, which its pager shows once bound.
+        /// </summary>
+        private void SelectPageOnceLoaded(IHubViewModel hub, Type viewModelType)
+        {
+            EventHandler onPagesUpdated = null;
+            onPagesUpdated = (sender, args) =>
+            {
+                hub.PagesUpdated -= onPagesUpdated;
+                hub.CurrentPage = hub.Pages.FirstOrDefault(page => page.GetType() == viewModelType) ?? hub.CurrentPage;
+            };
+            hub.PagesUpdated += onPagesUpdated;
         }
 
         public void NavigateTo(Uri uri, string title = null)

@@ -17,7 +17,7 @@ namespace Shared.Core.Infrastructure.Settings
 
         public CrossSettingsContainer(string name)
         {
-            var folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "App", "settings");
+            var folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "App", "settings");
             this.path = Path.Combine(folder, name + ".json");
         }
 
