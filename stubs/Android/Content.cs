@@ -18,8 +18,6 @@ namespace Android.Content
         public virtual Resources Resources => Resources.Instance;
         public virtual Resources.Theme Theme => new Resources.Theme(ThemeResId);
         public virtual string PackageName => Device.PackageName;
-        public virtual Context ApplicationContext => Device.App;
-
         public virtual void SetTheme(int resid) => themeId = resid;
 
         public string GetString(int resId) => Resources.GetString(resId);
@@ -53,8 +51,6 @@ namespace Android.Content
         public Android.Net.Uri Data { get; }
         public ActivityFlags Flags { get; private set; }
         public Bundle Extras { get; } = new Bundle();
-
-        public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
 
         public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
 
@@ -171,8 +167,6 @@ namespace Android.OS
         public static Looper MainLooper { get; } = new Looper();
         public bool IsCurrentThread => thread == Thread.CurrentThread;
 
-        public static Looper MyLooper() => MainLooper.IsCurrentThread ? MainLooper : null;
-
         internal void Add(Action work)
         {
             lock (queue) { queue.Enqueue(work); Monitor.PulseAll(queue); }
@@ -230,8 +224,6 @@ namespace Android.Graphics
     /// <summary>An ARGB color.</summary>
     public readonly struct Color(int argb)
     {
-        public int ToArgb() => argb;
-
         public override string ToString() => $"#{argb:X8}";
     }
 

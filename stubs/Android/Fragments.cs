@@ -56,9 +56,6 @@ public class Fragment : Java.Lang.Object
     public FragmentManager FragmentManager => manager;
     public FragmentManager ChildFragmentManager => child ??= new FragmentManager(null, this) { state = this.state };
     public bool IsAdded => manager?.added.Contains(this) == true;
-    public bool IsHidden => hidden;
-    public bool IsResumed => state == 4;
-
     public virtual void OnAttach(Context context) { }
 
     public virtual void OnCreate(Bundle savedInstanceState) { }
@@ -322,7 +319,6 @@ public class FragmentTransaction : Java.Lang.Object
 /// <summary>Pages of a ViewPager as fragments (tagged android:switcher:pagerId:position); with behavior 1 only the current page is resumed.</summary>
 public abstract class FragmentPagerAdapter(FragmentManager fm, int behavior) : PagerAdapter
 {
-    public const int BehaviorResumeOnlyCurrentFragment = 1;
     private FragmentTransaction transaction;
     private Fragment primary;
 

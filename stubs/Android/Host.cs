@@ -37,8 +37,6 @@ public static class Device
     public static IReadOnlyList<Activity> Activities => stack.ToList();
     public static Activity TopActivity => stack.LastOrDefault();
     public static IReadOnlyList<Intent> StartedIntents => intents.ToList();
-    public static AlertDialog CurrentDialog => overlays.Select(o => o.Source).OfType<AlertDialog>().LastOrDefault();
-
     public static void Reset()
     {
         stack.Clear();
@@ -242,6 +240,7 @@ public static class Device
         if (v is CompoundButton c) s += c.Checked ? " on" : " off";
         if (v is WebView { Url: string url }) s += " " + url;
         if (v is Guideline g) s += " " + g.Position;
+        if (v is AndroidX.RecyclerView.Widget.RecyclerView { ScrolledTo: > 0 } r) s += " scrolled to " + r.ScrolledTo;
         return v.Selected ? s + " selected" : s;
     }
 

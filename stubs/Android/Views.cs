@@ -68,10 +68,7 @@ namespace Android.Views
     public abstract class ViewGroup(Context context) : View(context), IViewParent
     {
         private readonly List<View> children = [];
-        public int ChildCount => children.Count;
         internal override IEnumerable<View> Children => children;
-
-        public View GetChildAt(int index) => children.ElementAtOrDefault(index);
 
         public void AddView(View child)
         {
@@ -233,7 +230,6 @@ namespace Android.Widget
         /// <summary>The clicked item.</summary>
         public class MenuItemClickEventArgs(IMenuItem item) : EventArgs
         {
-            public bool Handled { get; set; } = true;
             public IMenuItem Item { get; } = item;
         }
 

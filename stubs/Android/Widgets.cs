@@ -244,7 +244,6 @@ namespace AndroidX.ConstraintLayout.Widget
 
         public void SetGuidelinePercent(float ratio) => Position = "percent=" + ratio.ToString(CultureInfo.InvariantCulture);
 
-        public void SetGuidelineBegin(int margin) => Position = "begin=" + margin;
     }
 }
 
@@ -258,8 +257,6 @@ namespace AndroidX.RecyclerView.Widget
         private LayoutManager layout;
         private RecycledViewPool pool;
 
-        public Adapter GetAdapter() => adapter;
-
         public void SetAdapter(Adapter adapter)
         {
             this.adapter?.views.Remove(this);
@@ -269,8 +266,6 @@ namespace AndroidX.RecyclerView.Widget
             adapter?.views.Add(this);
             Refresh();
         }
-
-        public LayoutManager GetLayoutManager() => layout;
 
         public void SetLayoutManager(LayoutManager layout)
         {
@@ -284,13 +279,10 @@ namespace AndroidX.RecyclerView.Widget
 
         public void ScrollToPosition(int position) => layout?.ScrollToPosition(position);
 
-        internal void Refresh(int position = -1)
+        internal int ScrolledTo => layout?.first ?? 0;
+
+        internal void Refresh()
         {
-            if (position >= 0 && position < holders.Count && position < adapter.ItemCount && holders[position].ItemViewType == adapter.GetItemViewType(position))
-            {
-                Bind(holders[position], position);
-                return;
-            }
             var scrap = holders.ToList();
             holders.Clear();
             scrap.ForEach(h => RemoveView(h.ItemView));
@@ -327,13 +319,6 @@ namespace AndroidX.RecyclerView.Widget
 
             public void NotifyDataSetChanged() => views.ToList().ForEach(v => v.Refresh());
 
-            public void NotifyItemChanged(int position) => views.ToList().ForEach(v => v.Refresh(position));
-
-            public void NotifyItemInserted(int position) => NotifyDataSetChanged();
-
-            public void NotifyItemRemoved(int position) => NotifyDataSetChanged();
-
-            public void NotifyItemRangeInserted(int positionStart, int itemCount) => NotifyDataSetChanged();
         }
 
         /// <summary>The view of one item and the position it is bound to.</summary>
@@ -373,7 +358,5 @@ namespace AndroidX.RecyclerView.Widget
     public class LinearLayoutManager : RecyclerView.LayoutManager
     {
         public LinearLayoutManager(Context context) { }
-
-        public int FindFirstVisibleItemPosition() => first;
     }
 }

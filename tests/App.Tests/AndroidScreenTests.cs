@@ -21,6 +21,7 @@ namespace App.Tests
         {
             var screen = TestEnvironment.LaunchApp("chrome://powerbi/settings?Section=Settings");
             Assert.Contains("TabView \"Overview\" selected", screen);
+            Assert.Contains("RecyclerView #list scrolled to 3", screen);
             var myHub = (MyHubFragment)Chrome.SupportFragmentManager.FindFragmentByTag(nameof(MyHubFragment));
             Assert.Equal("Settings", ((SettingsViewModel)((MyHubViewModel)myHub.ViewModel).Pages[0]).InitialScroll);
 
