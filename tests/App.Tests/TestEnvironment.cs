@@ -29,6 +29,7 @@ namespace App.Tests
         /// </summary>
         public static string LaunchApp(string uri = null)
         {
+            CultureInfo.CurrentUICulture = new CultureInfo("en-US");
             Device.Reset();
             Device.RegisterApp(typeof(MainApplication).Assembly, typeof(Shared.Android.Resource));
             Device.Launch(uri);
