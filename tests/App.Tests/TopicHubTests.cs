@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using Plugins.Communities.ViewModels;
 using Plugins.Learning.ViewModels;
@@ -8,6 +9,7 @@ using Shared.Core.Infrastructure;
 using Shared.Core.Infrastructure.Favorites;
 using Shared.Core.Infrastructure.Navigation;
 using Shared.Core.Infrastructure.Services;
+using Shared.Core.Infrastructure.Settings;
 using Shared.Core.Infrastructure.Topics;
 using Shared.Core.Models;
 using Shared.Core.ViewModels;
@@ -71,9 +73,15 @@ namespace App.Tests
             Assert.Equal(2, updates);
             Assert.Equal(firstPages, hub.Pages);
 
-            var first = hub.AddRemoveTopicAsync();
-            var second = hub.AddRemoveTopicAsync();
-            await Task.WhenAll(first, second);
+            Task first, second;
+            lock (typeof(CrossSettingsContainer).GetField("FileLock", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))
+            {
+                first = hub.AddRemoveTopicAsync();
+                second = hub.AddRemoveTopicAsync();
+            }
+
+            Assert.Same(first, second);
+            await first;
             Assert.True(hub.IsUserFollowing);
             Assert.True(new FavoritesManager().IsFavorite("mixed", FavoriteType.Topic));
             await hub.AddRemoveTopicAsync();
