@@ -1,5 +1,4 @@
 using Shared.Core.Infrastructure;
-using Shared.Core.Infrastructure.Localization;
 using Shared.Core.ViewModels;
 
 namespace Plugins.Communities.ViewModels
@@ -11,9 +10,7 @@ namespace Plugins.Communities.ViewModels
     {
         protected override IViewModel[] CreatePages()
         {
-            var cards = Locator.Instance.Resolve<CommunityCardsViewModel>();
-            cards.Title = Locator.Instance.Resolve<IStrings>().GetString("communities_service_short_name");
-            return new IViewModel[] { cards, Locator.Instance.Resolve<CommunitySearchViewModel>() };
+            return new IViewModel[] { CreateCardsPage<CommunityCardsViewModel>("communities"), Locator.Instance.Resolve<CommunitySearchViewModel>() };
         }
     }
 }

@@ -1,33 +1,20 @@
 using System.Linq;
 using Plugins.Communities.Infrastructure.Layout;
-using Shared.Core.Infrastructure.DataStore;
 using Shared.Core.Infrastructure.Layout;
 using Shared.Core.ViewModels.Content;
 
 namespace Plugins.Communities.ViewModels
 {
     /// <summary>
-    /// The communities feed at an address, given as the navigation parameter.
+    /// The communities feed at an address.
     /// </summary>
-    public class CommunityUrlViewModel : BaseCardsViewModel
+    public class CommunityUrlViewModel : BaseUrlCardsViewModel
     {
-        private string url;
-
-        public override void Init(IDataStore dataStore)
-        {
-            this.Init(dataStore.GetNavigationParameter<string>());
-        }
-
-        public void Init(string url)
-        {
-            this.url = url;
-        }
-
         protected override void ConfigureStreams(CardStreams streams)
         {
             foreach (var stream in streams.OfType<IUrlCommunityCardStream>())
             {
-                stream.Init(this.url);
+                stream.Init(this.Url);
             }
         }
     }

@@ -1,5 +1,3 @@
-using Shared.Core.Infrastructure;
-using Shared.Core.Infrastructure.Localization;
 using Shared.Core.ViewModels;
 
 namespace Plugins.Functions.ViewModels
@@ -11,9 +9,7 @@ namespace Plugins.Functions.ViewModels
     {
         protected override IViewModel[] CreatePages()
         {
-            var cards = Locator.Instance.Resolve<FunctionCardsViewModel>();
-            cards.Title = Locator.Instance.Resolve<IStrings>().GetString("functions_service_short_name");
-            return new IViewModel[] { cards };
+            return new IViewModel[] { CreateCardsPage<FunctionCardsViewModel>("functions") };
         }
     }
 }

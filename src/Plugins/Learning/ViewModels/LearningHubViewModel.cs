@@ -1,5 +1,4 @@
 using Shared.Core.Infrastructure;
-using Shared.Core.Infrastructure.Localization;
 using Shared.Core.ViewModels;
 
 namespace Plugins.Learning.ViewModels
@@ -11,9 +10,7 @@ namespace Plugins.Learning.ViewModels
     {
         protected override IViewModel[] CreatePages()
         {
-            var feed = Locator.Instance.Resolve<LearningCardsViewModel>();
-            feed.Title = Locator.Instance.Resolve<IStrings>().GetString("learning_service_short_name");
-            return new IViewModel[] { feed, Locator.Instance.Resolve<LearningSearchViewModel>() };
+            return new IViewModel[] { CreateCardsPage<LearningCardsViewModel>("learning"), Locator.Instance.Resolve<LearningSearchViewModel>() };
         }
     }
 }

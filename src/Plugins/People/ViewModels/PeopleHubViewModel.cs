@@ -1,5 +1,3 @@
-using Shared.Core.Infrastructure;
-using Shared.Core.Infrastructure.Localization;
 using Shared.Core.ViewModels;
 
 namespace Plugins.People.ViewModels
@@ -11,9 +9,7 @@ namespace Plugins.People.ViewModels
     {
         protected override IViewModel[] CreatePages()
         {
-            var cards = Locator.Instance.Resolve<PeopleCardsViewModel>();
-            cards.Title = Locator.Instance.Resolve<IStrings>().GetString("people_service_short_name");
-            return new IViewModel[] { cards };
+            return new IViewModel[] { CreateCardsPage<PeopleCardsViewModel>("people") };
         }
     }
 }

@@ -1,5 +1,3 @@
-using Shared.Core.Infrastructure;
-using Shared.Core.Infrastructure.Localization;
 using Shared.Core.ViewModels;
 
 namespace Plugins.Samples.ViewModels
@@ -11,9 +9,7 @@ namespace Plugins.Samples.ViewModels
     {
         protected override IViewModel[] CreatePages()
         {
-            var cards = Locator.Instance.Resolve<SampleCardsViewModel>();
-            cards.Title = Locator.Instance.Resolve<IStrings>().GetString("samples_service_short_name");
-            return new IViewModel[] { cards };
+            return new IViewModel[] { CreateCardsPage<SampleCardsViewModel>("samples") };
         }
     }
 }

@@ -1,7 +1,10 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using Shared.Core.Infrastructure;
 using Shared.Core.Infrastructure.Collections;
+using Shared.Core.Infrastructure.Localization;
+using Shared.Core.ViewModels.Content;
 
 namespace Shared.Core.ViewModels
 {
@@ -43,5 +46,15 @@ namespace Shared.Core.ViewModels
         }
 
         protected abstract IViewModel[] CreatePages();
+
+        /// <summary>
+        /// A service's card page, titled with the service's short name.
+        /// </summary>
+        protected static T CreateCardsPage<T>(string serviceId) where T : BaseCardsViewModel
+        {
+            var page = Locator.Instance.Resolve<T>();
+            page.Title = Locator.Instance.Resolve<IStrings>().GetString(serviceId + "_service_short_name");
+            return page;
+        }
     }
 }

@@ -1,10 +1,4 @@
-using Shared.Core.Infrastructure.Analytics;
-using Shared.Core.Infrastructure.Configuration;
 using Shared.Core.Infrastructure.Layout;
-using Shared.Core.Infrastructure.Localization;
-using Shared.Core.Infrastructure.Queries;
-using Shared.Core.Infrastructure.URLs;
-using Shared.Core.Models;
 
 namespace Plugins.Communities.Infrastructure.Layout
 {
@@ -13,8 +7,8 @@ namespace Plugins.Communities.Infrastructure.Layout
     /// </summary>
     public class CommunityCardStream : BaseServiceCardStream, ICommunityCardStream
     {
-        public CommunityCardStream(IConfigurationManager configurationManager, IStrings strings, IUrls urls, IQueryExecutor<DataSourceQuery, ServiceItems> queryExecutor, IAnalyticsManager analyticsManager)
-            : base("communities", "CommunitiesEndpoint", configurationManager, strings, urls, queryExecutor, analyticsManager)
+        public CommunityCardStream()
+            : base("communities", "CommunitiesEndpoint")
         {
         }
     }
@@ -24,8 +18,8 @@ namespace Plugins.Communities.Infrastructure.Layout
     /// </summary>
     public class SearchCommunityCardStream : BaseServiceCardStream, ISearchCommunityCardStream
     {
-        public SearchCommunityCardStream(IConfigurationManager configurationManager, IStrings strings, IUrls urls, IQueryExecutor<DataSourceQuery, ServiceItems> queryExecutor, IAnalyticsManager analyticsManager)
-            : base("communities", "CommunitiesEndpoint", configurationManager, strings, urls, queryExecutor, analyticsManager)
+        public SearchCommunityCardStream()
+            : base("communities", "CommunitiesEndpoint")
         {
         }
 
@@ -37,8 +31,8 @@ namespace Plugins.Communities.Infrastructure.Layout
     /// </summary>
     public class UrlCommunityCardStream : BaseServiceCardStream, IUrlCommunityCardStream
     {
-        public UrlCommunityCardStream(IConfigurationManager configurationManager, IStrings strings, IUrls urls, IQueryExecutor<DataSourceQuery, ServiceItems> queryExecutor, IAnalyticsManager analyticsManager)
-            : base("communities", "CommunitiesEndpoint", configurationManager, strings, urls, queryExecutor, analyticsManager)
+        public UrlCommunityCardStream()
+            : base("communities", "CommunitiesEndpoint")
         {
         }
 

@@ -33,15 +33,15 @@ namespace Shared.Core.Infrastructure.Layout
         private PagedQuery query;
         private int? nextPage = 1;
 
-        protected BaseServiceCardStream(string serviceName, string dataSourceName, IConfigurationManager configurationManager, IStrings strings, IUrls urls, IQueryExecutor<DataSourceQuery, ServiceItems> queryExecutor, IAnalyticsManager analyticsManager)
+        protected BaseServiceCardStream(string serviceName, string dataSourceName)
         {
             this.serviceName = serviceName;
             this.dataSourceName = dataSourceName;
-            this.configurationManager = configurationManager;
-            this.strings = strings;
-            this.urls = urls;
-            this.queryExecutor = queryExecutor;
-            this.analyticsManager = analyticsManager;
+            this.configurationManager = Locator.Instance.Resolve<IConfigurationManager>();
+            this.strings = Locator.Instance.Resolve<IStrings>();
+            this.urls = Locator.Instance.Resolve<IUrls>();
+            this.queryExecutor = Locator.Instance.Resolve<IQueryExecutor<DataSourceQuery, ServiceItems>>();
+            this.analyticsManager = Locator.Instance.Resolve<IAnalyticsManager>();
         }
 
         public string QueryPath { get; set; }
