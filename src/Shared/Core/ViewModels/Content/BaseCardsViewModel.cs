@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Shared.Core.Infrastructure.Collections;
+using Shared.Core.Infrastructure.Extensions;
 using Shared.Core.Infrastructure.Layout;
 
 namespace Shared.Core.ViewModels.Content
@@ -78,7 +79,7 @@ namespace Shared.Core.ViewModels.Content
             }
             catch (Exception ex)
             {
-                this.ErrorContext.SetError(ex, () => this.LoadAsync(load));
+                this.ErrorContext.SetError(ex, () => this.LoadAsync(load).LogAndContinueOnFaulted());
             }
             finally
             {
