@@ -31,6 +31,7 @@ namespace App.Tests
         {
             CultureInfo.CurrentUICulture = new CultureInfo("en-US");
             Device.Reset();
+            Device.IdleTimeout = TimeSpan.FromSeconds(1);
             Device.RegisterApp(typeof(MainApplication).Assembly, typeof(Shared.Android.Resource));
             Device.Launch(uri);
             return Device.PrintScreen();
