@@ -66,6 +66,3 @@ app.MapGet("/{**rest}", (HttpRequest req) =>
 });
 
 app.Run();
-
-/// <summary>Entry point of the content API stand-in; public so tests can host it in-process.</summary>
-public partial class Program { }
