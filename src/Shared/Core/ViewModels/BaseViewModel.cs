@@ -109,14 +109,11 @@ namespace Shared.Core.ViewModels
     {
         private int count;
 
-        public event EventHandler Changed;
-
         public bool IsBusy => this.count > 0;
 
         public BusyToken SetBusy()
         {
             System.Threading.Interlocked.Increment(ref this.count);
-            this.Changed?.Invoke(this, EventArgs.Empty);
             return new BusyToken(this);
         }
 
@@ -138,7 +135,6 @@ namespace Shared.Core.ViewModels
                 if (owner != null)
                 {
                     System.Threading.Interlocked.Decrement(ref owner.count);
-                    owner.Changed?.Invoke(owner, EventArgs.Empty);
                 }
             }
         }

@@ -43,10 +43,5 @@ namespace Shared.Core.Infrastructure.Configuration
         {
             return (this[key] as Int32ConfigurationItem)?.Value ?? defaultValue;
         }
-
-        public bool GetBool(string key, bool defaultValue = false)
-        {
-            return (this[key] as BooleanConfigurationItem)?.Value ?? defaultValue;
-        }
     }
 }
