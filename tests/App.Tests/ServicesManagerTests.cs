@@ -24,8 +24,11 @@ namespace App.Tests
             new CrossSettingsContainer("services").AddOrUpdateValue("order", null);
             var manager = Locator.Instance.Resolve<IServicesManager>();
 
-            Assert.Equal(new[] { "learning", "functions", "samples", "news", "people", "communities", "newsletters" }, Ids(manager));
-            Assert.Equal("Learning", manager.GetOrderedServices()[0].Name);
+            // Each read without a saved order starts its own unawaited write of the default order,
+            // so the catalogue is read once here and a later write cannot undo the reorder below.
+            var services = manager.GetOrderedServices();
+            Assert.Equal(new[] { "learning", "functions", "samples", "news", "people", "communities", "newsletters" }, services.Select(s => s.Id));
+            Assert.Equal("Learning", services[0].Name);
             SpinWait.SpinUntil(() => new CrossSettingsContainer("services").GetValueOrDefault("order", null) != null, 5000);
 
             var pinned = new List<string>();
