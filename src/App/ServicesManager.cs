@@ -135,12 +135,11 @@ namespace App
 
         /// <summary>
         /// Moves one id to just after another, or to the front when the other is null or not found.
-        /// This expects a saved order, because GetServicesOrder returns null when nothing is stored
-        /// or parsing fails.
+        /// When nothing is stored or parsing fails, the move starts from the declared order.
         /// </summary>
         public async Task ReorderServicesAsync(string serviceIdToMove, string serviceIdToMoveAfter = null)
         {
-            var order = this.GetServicesOrder().ToList();
+            var order = (this.GetServicesOrder() ?? this.GetServices().Select(service => service.Id).ToArray()).ToList();
 
             int originalLocation = order.IndexOf(serviceIdToMove);
             

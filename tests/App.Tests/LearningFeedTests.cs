@@ -91,6 +91,10 @@ namespace App.Tests
             var page = await StartPageAsync<LearningSearchViewModel>(p => p.SearchText = "sql join");
             Assert.Equal("Join basics", Titles(page).First());
 
+            page.SearchText = "chart types";
+            await page.StartAsync();
+            Assert.Equal(new[] { "Choosing chart types", "Missing something in Learning?" }, Titles(page));
+
             page.SearchText = "  ";
             await page.StartAsync();
             Assert.Empty(page.Cards);

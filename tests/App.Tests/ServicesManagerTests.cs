@@ -48,7 +48,10 @@ namespace App.Tests
         {
             await TestEnvironment.StartAsync();
             new CrossSettingsContainer("services").AddOrUpdateValue("order", "not json [");
+            await NewManager().ReorderServicesAsync("news");
+            Assert.Equal("news", Ids(NewManager())[0]);
 
+            new CrossSettingsContainer("services").AddOrUpdateValue("order", "not json [");
             Assert.Equal("learning", Ids(NewManager())[0]);
         }
     }

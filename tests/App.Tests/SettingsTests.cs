@@ -71,7 +71,11 @@ namespace App.Tests
             Assert.Equal(1, rebuilt);
             Assert.Equal("de-de", Locator.Instance.Resolve<IConfigurationManager>().Custom.GetString("Market"));
 
-            LaunchUriHelper.ParseProtocolParts(new Uri("chrome://powerbi/settings?Section=Settings"), out var parts);
+            LaunchUriHelper.ParseProtocolParts(new Uri("chrome://powerbi/settings"), out var parts);
+            settings.Init(parts);
+            Assert.Null(settings.InitialScroll);
+
+            LaunchUriHelper.ParseProtocolParts(new Uri("chrome://powerbi/settings?Section=Settings"), out parts);
             settings.Init(parts);
             Assert.Equal("Settings", settings.InitialScroll);
         }

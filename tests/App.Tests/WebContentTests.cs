@@ -32,6 +32,11 @@ namespace App.Tests
             var other = await OpenAsync("https://example.org/a?x=1", "Title");
             Assert.Equal("https://example.org/a?x=1", other.Url);
             Assert.True(other.ShowUrl);
+
+            Locator.Instance.Resolve<IDataStore>().SetNavigationParameter(null);
+            var none = Locator.Instance.Resolve<WebContentViewModel>();
+            none.Init(Locator.Instance.Resolve<IDataStore>());
+            Assert.Null(none.Url);
         }
 
         [Fact]

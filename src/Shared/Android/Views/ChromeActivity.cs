@@ -231,7 +231,7 @@ namespace Shared.Android.Views
                 var backStack = this.SupportFragmentManager.GetBackStackEntryAt(0);
                 // Back-stack names are fragment type names, so the first tab is recognised by
                 // matching their prefix against its view model type name with that suffix removed.
-                var name = tabItem?.ViewModelType?.Name?.Replace("ViewMode", string.Empty);
+                var name = tabItem?.ViewModelType?.Name?.Replace("ViewModel", string.Empty);
                 if (!backStack.Name.StartsWith(name, StringComparison.OrdinalIgnoreCase))
                 {
                     this.SupportFragmentManager.PopBackStack(backStack.Name, (int)PopBackStackFlags.Inclusive);

@@ -71,6 +71,7 @@ namespace Shared.Android.Views
         protected override void OnDestroy()
         {
             base.OnDestroy();
+            this.dialog?.Dismiss();
             this.dialog?.Dispose();
         }
     }

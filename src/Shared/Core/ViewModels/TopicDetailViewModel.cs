@@ -89,8 +89,8 @@ namespace Shared.Core.ViewModels
 
         public void Init(Topic topic)
         {
-            Title = topic.Name;
-            Description = topic.Description;
+            Title = topic?.Name;
+            Description = topic?.Description;
             Topic = topic;
         }
 

@@ -85,7 +85,7 @@ namespace Shared.Core.ViewModels
         }
 
         /// <summary>
-        /// url must not be null; it is dereferenced right away. OriginalUrl falls back to url.
+        /// A null url leaves Url null. OriginalUrl falls back to url.
         /// </summary>
         public void Init(string url, string originalUrl = null, string editUrl = null, string shareUrl = null, string sourceUrl = null, string title = null, string userAgent = null, string customCSS = null, string referrer = null)
         {
@@ -105,7 +105,7 @@ namespace Shared.Core.ViewModels
             else
             {
                 // Hack for docs to apply works in context or classic
-                if (url.Contains("docs.microsoft.com"))
+                if (url?.Contains("docs.microsoft.com") == true)
                 {
                     this.Url = AppendUrlQuery(url, $"context=context/chromeless&theme={Locator.Instance.Resolve<IThemeSettings>().CurrentTheme.ToString().ToLower()}");
                 }

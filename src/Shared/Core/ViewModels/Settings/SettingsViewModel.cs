@@ -74,10 +74,9 @@ namespace Shared.Core.ViewModels.Settings
 
         public void Init(ProtocolParts protocolParts)
         {
-            // The indexer throws if the protocol parameters have no "Section" entry.
-            if (protocolParts != null) 
+            if (protocolParts != null && protocolParts.Parameters.TryGetValue("Section", out var section)) 
             {
-                InitialScroll = protocolParts.Parameters["Section"];
+                InitialScroll = section;
             }
         }
 
