@@ -14,284 +14,284 @@ public class PrebuiltDictionary_de_de
         {
             InitializeDictionary();
         }
-        return dictionary!;
+        return dictionary;
     }
     private void InitializeDictionary()
     {
 
         {
-            var t0 = new BinaryConfigurationFileItem();
-        t0.Type = ItemType.Dictionary;
-        t0.Key = string.Empty;
-        t0.HasKey = false;
-        t0.StringValue = null;
-        t0.Int32Value = 0;
-        t0.BoolValue = false;
+            var root = new BinaryConfigurationFileItem();
+        root.Type = ItemType.Dictionary;
+        root.Key = string.Empty;
+        root.HasKey = false;
+        root.StringValue = null;
+        root.Int32Value = 0;
+        root.BoolValue = false;
 
             {
-                var t1_0 = new BinaryConfigurationFileItem();
-            t1_0.Type = ItemType.Dictionary;
-            t1_0.Key = "Manifest";
-            t1_0.HasKey = true;
-            t1_0.StringValue = null;
-            t1_0.Int32Value = 0;
-            t1_0.BoolValue = false;
+                var manifest = new BinaryConfigurationFileItem();
+            manifest.Type = ItemType.Dictionary;
+            manifest.Key = "Manifest";
+            manifest.HasKey = true;
+            manifest.StringValue = null;
+            manifest.Int32Value = 0;
+            manifest.BoolValue = false;
 
                 {
-                    var t2_0_0 = new BinaryConfigurationFileItem();
-                t2_0_0.Type = ItemType.Dictionary;
-                t2_0_0.Key = "DataSources";
-                t2_0_0.HasKey = true;
-                t2_0_0.StringValue = null;
-                t2_0_0.Int32Value = 0;
-                t2_0_0.BoolValue = false;
+                    var dataSources = new BinaryConfigurationFileItem();
+                dataSources.Type = ItemType.Dictionary;
+                dataSources.Key = "DataSources";
+                dataSources.HasKey = true;
+                dataSources.StringValue = null;
+                dataSources.Int32Value = 0;
+                dataSources.BoolValue = false;
 
-                    var t3_0_0_v = new BinaryConfigurationFileItem[10];
+                    var dataSourcesItems = new BinaryConfigurationFileItem[10];
                     {
-                        var t4_0_0_0 = new BinaryConfigurationFileItem();
-                    t4_0_0_0.Type = ItemType.Dictionary;
-                    t4_0_0_0.Key = "TopicsEndpoint";
-                    t4_0_0_0.HasKey = true;
-                    t4_0_0_0.StringValue = null;
-                    t4_0_0_0.Int32Value = 0;
-                    t4_0_0_0.BoolValue = false;
+                        var topicsEndpoint = new BinaryConfigurationFileItem();
+                    topicsEndpoint.Type = ItemType.Dictionary;
+                    topicsEndpoint.Key = "TopicsEndpoint";
+                    topicsEndpoint.HasKey = true;
+                    topicsEndpoint.StringValue = null;
+                    topicsEndpoint.Int32Value = 0;
+                    topicsEndpoint.BoolValue = false;
 
-                        var t5_0_0_0_v = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Type", HasKey=true, StringValue="GET", Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.String, Key="URLTemplate", HasKey=true, StringValue="https://powerbi.p.rapidapi.com/topics/", Int32Value=0, BoolValue=false, ChildItems=null}};
-                    t4_0_0_0.ChildItems = t5_0_0_0_v;
+                        var topicsEndpointItems = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Type", HasKey=true, StringValue="GET", Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.String, Key="URLTemplate", HasKey=true, StringValue="https://powerbi.p.rapidapi.com/topics/", Int32Value=0, BoolValue=false, ChildItems=null}};
+                    topicsEndpoint.ChildItems = topicsEndpointItems;
 
-                    t3_0_0_v[0] = t4_0_0_0;
+                    dataSourcesItems[0] = topicsEndpoint;
                     }
 
                     {
-                        var t4_0_0_1 = new BinaryConfigurationFileItem();
-                    t4_0_0_1.Type = ItemType.Dictionary;
-                    t4_0_0_1.Key = "SponsorshipsEndpoint";
-                    t4_0_0_1.HasKey = true;
-                    t4_0_0_1.StringValue = null;
-                    t4_0_0_1.Int32Value = 0;
-                    t4_0_0_1.BoolValue = false;
+                        var sponsorshipsEndpoint = new BinaryConfigurationFileItem();
+                    sponsorshipsEndpoint.Type = ItemType.Dictionary;
+                    sponsorshipsEndpoint.Key = "SponsorshipsEndpoint";
+                    sponsorshipsEndpoint.HasKey = true;
+                    sponsorshipsEndpoint.StringValue = null;
+                    sponsorshipsEndpoint.Int32Value = 0;
+                    sponsorshipsEndpoint.BoolValue = false;
 
-                        var t5_0_0_1_v = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Type", HasKey=true, StringValue="GET", Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.String, Key="URLTemplate", HasKey=true, StringValue="https://powerbi.p.rapidapi.com/sponsorships/today/", Int32Value=0, BoolValue=false, ChildItems=null}};
-                    t4_0_0_1.ChildItems = t5_0_0_1_v;
+                        var sponsorshipsEndpointItems = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Type", HasKey=true, StringValue="GET", Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.String, Key="URLTemplate", HasKey=true, StringValue="https://powerbi.p.rapidapi.com/sponsorships/today/", Int32Value=0, BoolValue=false, ChildItems=null}};
+                    sponsorshipsEndpoint.ChildItems = sponsorshipsEndpointItems;
 
-                    t3_0_0_v[1] = t4_0_0_1;
+                    dataSourcesItems[1] = sponsorshipsEndpoint;
                     }
 
                     {
-                        var t4_0_0_2 = new BinaryConfigurationFileItem();
-                    t4_0_0_2.Type = ItemType.Dictionary;
-                    t4_0_0_2.Key = "NewslettersEndpoint";
-                    t4_0_0_2.HasKey = true;
-                    t4_0_0_2.StringValue = null;
-                    t4_0_0_2.Int32Value = 0;
-                    t4_0_0_2.BoolValue = false;
+                        var newslettersEndpoint = new BinaryConfigurationFileItem();
+                    newslettersEndpoint.Type = ItemType.Dictionary;
+                    newslettersEndpoint.Key = "NewslettersEndpoint";
+                    newslettersEndpoint.HasKey = true;
+                    newslettersEndpoint.StringValue = null;
+                    newslettersEndpoint.Int32Value = 0;
+                    newslettersEndpoint.BoolValue = false;
 
-                        var t5_0_0_2_v = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Type", HasKey=true, StringValue="GET", Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.String, Key="URLTemplate", HasKey=true, StringValue="https://powerbi.p.rapidapi.com/newsletters/", Int32Value=0, BoolValue=false, ChildItems=null}};
-                    t4_0_0_2.ChildItems = t5_0_0_2_v;
+                        var newslettersEndpointItems = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Type", HasKey=true, StringValue="GET", Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.String, Key="URLTemplate", HasKey=true, StringValue="https://powerbi.p.rapidapi.com/newsletters/", Int32Value=0, BoolValue=false, ChildItems=null}};
+                    newslettersEndpoint.ChildItems = newslettersEndpointItems;
 
-                    t3_0_0_v[2] = t4_0_0_2;
+                    dataSourcesItems[2] = newslettersEndpoint;
                     }
 
                     {
-                        var t4_0_0_3 = new BinaryConfigurationFileItem();
-                    t4_0_0_3.Type = ItemType.Dictionary;
-                    t4_0_0_3.Key = "NewsEndpoint";
-                    t4_0_0_3.HasKey = true;
-                    t4_0_0_3.StringValue = null;
-                    t4_0_0_3.Int32Value = 0;
-                    t4_0_0_3.BoolValue = false;
+                        var newsEndpoint = new BinaryConfigurationFileItem();
+                    newsEndpoint.Type = ItemType.Dictionary;
+                    newsEndpoint.Key = "NewsEndpoint";
+                    newsEndpoint.HasKey = true;
+                    newsEndpoint.StringValue = null;
+                    newsEndpoint.Int32Value = 0;
+                    newsEndpoint.BoolValue = false;
 
-                        var t5_0_0_3_v = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Type", HasKey=true, StringValue="GET", Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.String, Key="URLTemplate", HasKey=true, StringValue="https://powerbi.p.rapidapi.com/news/{Path}/page/{Page}/", Int32Value=0, BoolValue=false, ChildItems=null}};
-                    t4_0_0_3.ChildItems = t5_0_0_3_v;
+                        var newsEndpointItems = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Type", HasKey=true, StringValue="GET", Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.String, Key="URLTemplate", HasKey=true, StringValue="https://powerbi.p.rapidapi.com/news/{Path}/page/{Page}/", Int32Value=0, BoolValue=false, ChildItems=null}};
+                    newsEndpoint.ChildItems = newsEndpointItems;
 
-                    t3_0_0_v[3] = t4_0_0_3;
+                    dataSourcesItems[3] = newsEndpoint;
                     }
 
                     {
-                        var t4_0_0_4 = new BinaryConfigurationFileItem();
-                    t4_0_0_4.Type = ItemType.Dictionary;
-                    t4_0_0_4.Key = "LearningEndpoint";
-                    t4_0_0_4.HasKey = true;
-                    t4_0_0_4.StringValue = null;
-                    t4_0_0_4.Int32Value = 0;
-                    t4_0_0_4.BoolValue = false;
+                        var learningEndpoint = new BinaryConfigurationFileItem();
+                    learningEndpoint.Type = ItemType.Dictionary;
+                    learningEndpoint.Key = "LearningEndpoint";
+                    learningEndpoint.HasKey = true;
+                    learningEndpoint.StringValue = null;
+                    learningEndpoint.Int32Value = 0;
+                    learningEndpoint.BoolValue = false;
 
-                        var t5_0_0_4_v = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Type", HasKey=true, StringValue="GET", Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.String, Key="URLTemplate", HasKey=true, StringValue="https://powerbi.p.rapidapi.com/learning/{Path}/page/{Page}/", Int32Value=0, BoolValue=false, ChildItems=null}};
-                    t4_0_0_4.ChildItems = t5_0_0_4_v;
+                        var learningEndpointItems = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Type", HasKey=true, StringValue="GET", Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.String, Key="URLTemplate", HasKey=true, StringValue="https://powerbi.p.rapidapi.com/learning/{Path}/page/{Page}/", Int32Value=0, BoolValue=false, ChildItems=null}};
+                    learningEndpoint.ChildItems = learningEndpointItems;
 
-                    t3_0_0_v[4] = t4_0_0_4;
+                    dataSourcesItems[4] = learningEndpoint;
                     }
 
                     {
-                        var t4_0_0_5 = new BinaryConfigurationFileItem();
-                    t4_0_0_5.Type = ItemType.Dictionary;
-                    t4_0_0_5.Key = "SamplesEndpoint";
-                    t4_0_0_5.HasKey = true;
-                    t4_0_0_5.StringValue = null;
-                    t4_0_0_5.Int32Value = 0;
-                    t4_0_0_5.BoolValue = false;
+                        var samplesEndpoint = new BinaryConfigurationFileItem();
+                    samplesEndpoint.Type = ItemType.Dictionary;
+                    samplesEndpoint.Key = "SamplesEndpoint";
+                    samplesEndpoint.HasKey = true;
+                    samplesEndpoint.StringValue = null;
+                    samplesEndpoint.Int32Value = 0;
+                    samplesEndpoint.BoolValue = false;
 
-                        var t5_0_0_5_v = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Type", HasKey=true, StringValue="GET", Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.String, Key="URLTemplate", HasKey=true, StringValue="https://powerbi.p.rapidapi.com/samples/{Path}/page/{Page}/", Int32Value=0, BoolValue=false, ChildItems=null}};
-                    t4_0_0_5.ChildItems = t5_0_0_5_v;
+                        var samplesEndpointItems = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Type", HasKey=true, StringValue="GET", Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.String, Key="URLTemplate", HasKey=true, StringValue="https://powerbi.p.rapidapi.com/samples/{Path}/page/{Page}/", Int32Value=0, BoolValue=false, ChildItems=null}};
+                    samplesEndpoint.ChildItems = samplesEndpointItems;
 
-                    t3_0_0_v[5] = t4_0_0_5;
+                    dataSourcesItems[5] = samplesEndpoint;
                     }
 
                     {
-                        var t4_0_0_6 = new BinaryConfigurationFileItem();
-                    t4_0_0_6.Type = ItemType.Dictionary;
-                    t4_0_0_6.Key = "CommunitiesEndpoint";
-                    t4_0_0_6.HasKey = true;
-                    t4_0_0_6.StringValue = null;
-                    t4_0_0_6.Int32Value = 0;
-                    t4_0_0_6.BoolValue = false;
+                        var communitiesEndpoint = new BinaryConfigurationFileItem();
+                    communitiesEndpoint.Type = ItemType.Dictionary;
+                    communitiesEndpoint.Key = "CommunitiesEndpoint";
+                    communitiesEndpoint.HasKey = true;
+                    communitiesEndpoint.StringValue = null;
+                    communitiesEndpoint.Int32Value = 0;
+                    communitiesEndpoint.BoolValue = false;
 
-                        var t5_0_0_6_v = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Type", HasKey=true, StringValue="GET", Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.String, Key="URLTemplate", HasKey=true, StringValue="https://powerbi.p.rapidapi.com/communities/{Path}/page/{Page}/", Int32Value=0, BoolValue=false, ChildItems=null}};
-                    t4_0_0_6.ChildItems = t5_0_0_6_v;
+                        var communitiesEndpointItems = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Type", HasKey=true, StringValue="GET", Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.String, Key="URLTemplate", HasKey=true, StringValue="https://powerbi.p.rapidapi.com/communities/{Path}/page/{Page}/", Int32Value=0, BoolValue=false, ChildItems=null}};
+                    communitiesEndpoint.ChildItems = communitiesEndpointItems;
 
-                    t3_0_0_v[6] = t4_0_0_6;
+                    dataSourcesItems[6] = communitiesEndpoint;
                     }
 
                     {
-                        var t4_0_0_7 = new BinaryConfigurationFileItem();
-                    t4_0_0_7.Type = ItemType.Dictionary;
-                    t4_0_0_7.Key = "FunctionsEndpoint";
-                    t4_0_0_7.HasKey = true;
-                    t4_0_0_7.StringValue = null;
-                    t4_0_0_7.Int32Value = 0;
-                    t4_0_0_7.BoolValue = false;
+                        var functionsEndpoint = new BinaryConfigurationFileItem();
+                    functionsEndpoint.Type = ItemType.Dictionary;
+                    functionsEndpoint.Key = "FunctionsEndpoint";
+                    functionsEndpoint.HasKey = true;
+                    functionsEndpoint.StringValue = null;
+                    functionsEndpoint.Int32Value = 0;
+                    functionsEndpoint.BoolValue = false;
 
-                        var t5_0_0_7_v = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Type", HasKey=true, StringValue="GET", Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.String, Key="URLTemplate", HasKey=true, StringValue="https://powerbi.p.rapidapi.com/functions/{Path}/page/{Page}/", Int32Value=0, BoolValue=false, ChildItems=null}};
-                    t4_0_0_7.ChildItems = t5_0_0_7_v;
+                        var functionsEndpointItems = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Type", HasKey=true, StringValue="GET", Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.String, Key="URLTemplate", HasKey=true, StringValue="https://powerbi.p.rapidapi.com/functions/{Path}/page/{Page}/", Int32Value=0, BoolValue=false, ChildItems=null}};
+                    functionsEndpoint.ChildItems = functionsEndpointItems;
 
-                    t3_0_0_v[7] = t4_0_0_7;
+                    dataSourcesItems[7] = functionsEndpoint;
                     }
 
                     {
-                        var t4_0_0_8 = new BinaryConfigurationFileItem();
-                    t4_0_0_8.Type = ItemType.Dictionary;
-                    t4_0_0_8.Key = "PeopleEndpoint";
-                    t4_0_0_8.HasKey = true;
-                    t4_0_0_8.StringValue = null;
-                    t4_0_0_8.Int32Value = 0;
-                    t4_0_0_8.BoolValue = false;
+                        var peopleEndpoint = new BinaryConfigurationFileItem();
+                    peopleEndpoint.Type = ItemType.Dictionary;
+                    peopleEndpoint.Key = "PeopleEndpoint";
+                    peopleEndpoint.HasKey = true;
+                    peopleEndpoint.StringValue = null;
+                    peopleEndpoint.Int32Value = 0;
+                    peopleEndpoint.BoolValue = false;
 
-                        var t5_0_0_8_v = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Type", HasKey=true, StringValue="GET", Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.String, Key="URLTemplate", HasKey=true, StringValue="https://powerbi.p.rapidapi.com/people/{Path}/page/{Page}/", Int32Value=0, BoolValue=false, ChildItems=null}};
-                    t4_0_0_8.ChildItems = t5_0_0_8_v;
+                        var peopleEndpointItems = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Type", HasKey=true, StringValue="GET", Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.String, Key="URLTemplate", HasKey=true, StringValue="https://powerbi.p.rapidapi.com/people/{Path}/page/{Page}/", Int32Value=0, BoolValue=false, ChildItems=null}};
+                    peopleEndpoint.ChildItems = peopleEndpointItems;
 
-                    t3_0_0_v[8] = t4_0_0_8;
+                    dataSourcesItems[8] = peopleEndpoint;
                     }
 
                     {
-                        var t4_0_0_9 = new BinaryConfigurationFileItem();
-                    t4_0_0_9.Type = ItemType.Dictionary;
-                    t4_0_0_9.Key = "UrlEndpoint";
-                    t4_0_0_9.HasKey = true;
-                    t4_0_0_9.StringValue = null;
-                    t4_0_0_9.Int32Value = 0;
-                    t4_0_0_9.BoolValue = false;
+                        var urlEndpoint = new BinaryConfigurationFileItem();
+                    urlEndpoint.Type = ItemType.Dictionary;
+                    urlEndpoint.Key = "UrlEndpoint";
+                    urlEndpoint.HasKey = true;
+                    urlEndpoint.StringValue = null;
+                    urlEndpoint.Int32Value = 0;
+                    urlEndpoint.BoolValue = false;
 
-                        var t5_0_0_9_v = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Type", HasKey=true, StringValue="GET", Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.String, Key="URLTemplate", HasKey=true, StringValue="{Url}", Int32Value=0, BoolValue=false, ChildItems=null}};
-                    t4_0_0_9.ChildItems = t5_0_0_9_v;
+                        var urlEndpointItems = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Type", HasKey=true, StringValue="GET", Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.String, Key="URLTemplate", HasKey=true, StringValue="{Url}", Int32Value=0, BoolValue=false, ChildItems=null}};
+                    urlEndpoint.ChildItems = urlEndpointItems;
 
-                    t3_0_0_v[9] = t4_0_0_9;
+                    dataSourcesItems[9] = urlEndpoint;
                     }
-                    t2_0_0.ChildItems =t3_0_0_v;
+                    dataSources.ChildItems =dataSourcesItems;
 
-                    t1_0.ChildItems = new []{t2_0_0, new BinaryConfigurationFileItem(){Type=ItemType.Dictionary, Key="Networking", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems = new []{new BinaryConfigurationFileItem(){Type=ItemType.Int32, Key="Timeout", HasKey=true, StringValue=null, Int32Value=10, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.Int32, Key="RetryCount", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.Int32, Key="RetryDelay", HasKey=true, StringValue=null, Int32Value=5, BoolValue=false, ChildItems=null}}}, new BinaryConfigurationFileItem(){Type=ItemType.Dictionary, Key="Features", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems = new []{new BinaryConfigurationFileItem(){Type=ItemType.Dictionary, Key="Sponsorships", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems = new []{new BinaryConfigurationFileItem(){Type=ItemType.Bool, Key="Enabled", HasKey=true, StringValue=null, Int32Value=0, BoolValue=true, ChildItems=null}}}, new BinaryConfigurationFileItem(){Type=ItemType.Dictionary, Key="TopicPromoCards", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems = new []{new BinaryConfigurationFileItem(){Type=ItemType.Bool, Key="Enabled", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems=null}}}, new BinaryConfigurationFileItem(){Type=ItemType.Dictionary, Key="PromptToRate", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems = new []{new BinaryConfigurationFileItem(){Type=ItemType.Bool, Key="Enabled", HasKey=true, StringValue=null, Int32Value=0, BoolValue=true, ChildItems=null}}}, new BinaryConfigurationFileItem(){Type=ItemType.Dictionary, Key="WelcomeExperience", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems = new []{new BinaryConfigurationFileItem(){Type=ItemType.Bool, Key="Enabled", HasKey=true, StringValue=null, Int32Value=0, BoolValue=true, ChildItems=null}}}}}};
+                    manifest.ChildItems = new []{dataSources, new BinaryConfigurationFileItem(){Type=ItemType.Dictionary, Key="Networking", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems = new []{new BinaryConfigurationFileItem(){Type=ItemType.Int32, Key="Timeout", HasKey=true, StringValue=null, Int32Value=10, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.Int32, Key="RetryCount", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.Int32, Key="RetryDelay", HasKey=true, StringValue=null, Int32Value=5, BoolValue=false, ChildItems=null}}}, new BinaryConfigurationFileItem(){Type=ItemType.Dictionary, Key="Features", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems = new []{new BinaryConfigurationFileItem(){Type=ItemType.Dictionary, Key="Sponsorships", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems = new []{new BinaryConfigurationFileItem(){Type=ItemType.Bool, Key="Enabled", HasKey=true, StringValue=null, Int32Value=0, BoolValue=true, ChildItems=null}}}, new BinaryConfigurationFileItem(){Type=ItemType.Dictionary, Key="TopicPromoCards", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems = new []{new BinaryConfigurationFileItem(){Type=ItemType.Bool, Key="Enabled", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems=null}}}, new BinaryConfigurationFileItem(){Type=ItemType.Dictionary, Key="PromptToRate", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems = new []{new BinaryConfigurationFileItem(){Type=ItemType.Bool, Key="Enabled", HasKey=true, StringValue=null, Int32Value=0, BoolValue=true, ChildItems=null}}}, new BinaryConfigurationFileItem(){Type=ItemType.Dictionary, Key="WelcomeExperience", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems = new []{new BinaryConfigurationFileItem(){Type=ItemType.Bool, Key="Enabled", HasKey=true, StringValue=null, Int32Value=0, BoolValue=true, ChildItems=null}}}}}};
                 }
 
                 {
-                    var t2_0_1 = new BinaryConfigurationFileItem();
-                t2_0_1.Type = ItemType.Dictionary;
-                t2_0_1.Key = "Custom";
-                t2_0_1.HasKey = true;
-                t2_0_1.StringValue = null;
-                t2_0_1.Int32Value = 0;
-                t2_0_1.BoolValue = false;
+                    var custom = new BinaryConfigurationFileItem();
+                custom.Type = ItemType.Dictionary;
+                custom.Key = "Custom";
+                custom.HasKey = true;
+                custom.StringValue = null;
+                custom.Int32Value = 0;
+                custom.BoolValue = false;
 
-                    var t3_0_1_v = new BinaryConfigurationFileItem[17];
-                t3_0_1_v[0] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="PrivacyStatementLink", HasKey=true, StringValue="https://appsite.example/privacy-policy", Int32Value=0, BoolValue=false, ChildItems=null};
-                t3_0_1_v[1] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="AppTopic", HasKey=true, StringValue="Power BI", Int32Value=0, BoolValue=false, ChildItems=null};
-                t3_0_1_v[2] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="ExcludedTopics", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems=null};
-                t3_0_1_v[3] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="DefaultTheme", HasKey=true, StringValue="Dark", Int32Value=0, BoolValue=false, ChildItems=null};
-                t3_0_1_v[4] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="GitHubRepository", HasKey=true, StringValue="https://github.com/sample-org/powerbi", Int32Value=0, BoolValue=false, ChildItems=null};
-                t3_0_1_v[5] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="FirstPartyUrlPattern", HasKey=true, StringValue="https:\\/\\/(appsite\\.example|appsite-pages\\.example|imagecache\\.example)\\/.*", Int32Value=0, BoolValue=false, ChildItems=null};
-                t3_0_1_v[6] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="ImageCacheUrl", HasKey=true, StringValue="https://imagecache.example/microsoft-power-bi-images/{0}.jpg", Int32Value=0, BoolValue=false, ChildItems=null};
-                t3_0_1_v[7] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="FeedbackReportUrl", HasKey=true, StringValue="https://appsite.example/powerbi/contributing/", Int32Value=0, BoolValue=false, ChildItems=null};
-                t3_0_1_v[8] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="ContributingUrl", HasKey=true, StringValue="https://appsite.example/powerbi/contributing", Int32Value=0, BoolValue=false, ChildItems=null};
-                t3_0_1_v[9] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="ContactInfoUrl", HasKey=true, StringValue="https://appsite.example/contact", Int32Value=0, BoolValue=false, ChildItems=null};
-                t3_0_1_v[10] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="RapidApiHost", HasKey=true, StringValue="powerbi.p.rapidapi.com", Int32Value=0, BoolValue=false, ChildItems=null};
-                t3_0_1_v[11] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="RapidApiKey", HasKey=true, StringValue="YOUR_RAPIDAPI_KEY", Int32Value=0, BoolValue=false, ChildItems=null};
+                    var customItems = new BinaryConfigurationFileItem[17];
+                customItems[0] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="PrivacyStatementLink", HasKey=true, StringValue="https://appsite.example/privacy-policy", Int32Value=0, BoolValue=false, ChildItems=null};
+                customItems[1] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="AppTopic", HasKey=true, StringValue="Power BI", Int32Value=0, BoolValue=false, ChildItems=null};
+                customItems[2] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="ExcludedTopics", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems=null};
+                customItems[3] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="DefaultTheme", HasKey=true, StringValue="Dark", Int32Value=0, BoolValue=false, ChildItems=null};
+                customItems[4] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="GitHubRepository", HasKey=true, StringValue="https://github.com/sample-org/powerbi", Int32Value=0, BoolValue=false, ChildItems=null};
+                customItems[5] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="FirstPartyUrlPattern", HasKey=true, StringValue="https:\\/\\/(appsite\\.example|appsite-pages\\.example|imagecache\\.example)\\/.*", Int32Value=0, BoolValue=false, ChildItems=null};
+                customItems[6] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="ImageCacheUrl", HasKey=true, StringValue="https://imagecache.example/microsoft-power-bi-images/{0}.jpg", Int32Value=0, BoolValue=false, ChildItems=null};
+                customItems[7] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="FeedbackReportUrl", HasKey=true, StringValue="https://appsite.example/powerbi/contributing/", Int32Value=0, BoolValue=false, ChildItems=null};
+                customItems[8] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="ContributingUrl", HasKey=true, StringValue="https://appsite.example/powerbi/contributing", Int32Value=0, BoolValue=false, ChildItems=null};
+                customItems[9] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="ContactInfoUrl", HasKey=true, StringValue="https://appsite.example/contact", Int32Value=0, BoolValue=false, ChildItems=null};
+                customItems[10] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="RapidApiHost", HasKey=true, StringValue="powerbi.p.rapidapi.com", Int32Value=0, BoolValue=false, ChildItems=null};
+                customItems[11] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="RapidApiKey", HasKey=true, StringValue="YOUR_RAPIDAPI_KEY", Int32Value=0, BoolValue=false, ChildItems=null};
                     {
-                        var t4_0_1_12 = new BinaryConfigurationFileItem();
-                    t4_0_1_12.Type = ItemType.Dictionary;
-                    t4_0_1_12.Key = "NewsConfiguration";
-                    t4_0_1_12.HasKey = true;
-                    t4_0_1_12.StringValue = null;
-                    t4_0_1_12.Int32Value = 0;
-                    t4_0_1_12.BoolValue = false;
+                        var newsConfiguration = new BinaryConfigurationFileItem();
+                    newsConfiguration.Type = ItemType.Dictionary;
+                    newsConfiguration.Key = "NewsConfiguration";
+                    newsConfiguration.HasKey = true;
+                    newsConfiguration.StringValue = null;
+                    newsConfiguration.Int32Value = 0;
+                    newsConfiguration.BoolValue = false;
 
-                        var t5_0_1_12_v = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.Bool, Key="SeparateTodayNews", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.Bool, Key="ShowFakeNews", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems=null}};
-                    t4_0_1_12.ChildItems = t5_0_1_12_v;
+                        var newsConfigurationItems = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.Bool, Key="SeparateTodayNews", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.Bool, Key="ShowFakeNews", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems=null}};
+                    newsConfiguration.ChildItems = newsConfigurationItems;
 
-                    t3_0_1_v[12] = t4_0_1_12;
+                    customItems[12] = newsConfiguration;
                     }
 
                     {
-                        var t4_0_1_13 = new BinaryConfigurationFileItem();
-                    t4_0_1_13.Type = ItemType.Dictionary;
-                    t4_0_1_13.Key = "NewsletterConfiguration";
-                    t4_0_1_13.HasKey = true;
-                    t4_0_1_13.StringValue = null;
-                    t4_0_1_13.Int32Value = 0;
-                    t4_0_1_13.BoolValue = false;
+                        var newsletterConfiguration = new BinaryConfigurationFileItem();
+                    newsletterConfiguration.Type = ItemType.Dictionary;
+                    newsletterConfiguration.Key = "NewsletterConfiguration";
+                    newsletterConfiguration.HasKey = true;
+                    newsletterConfiguration.StringValue = null;
+                    newsletterConfiguration.Int32Value = 0;
+                    newsletterConfiguration.BoolValue = false;
 
-                        var t5_0_1_13_v = new BinaryConfigurationFileItem[3];
-                    t5_0_1_13_v[0] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="CreateSubscriberEndpoint", HasKey=true, StringValue="https://appsite.example/wp-json/wp/v2/wpo_mailster", Int32Value=0, BoolValue=false, ChildItems=null};
-                    t5_0_1_13_v[1] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="APIKey", HasKey=true, StringValue="YOUR_NEWSLETTER_API_KEY", Int32Value=0, BoolValue=false, ChildItems=null};
+                        var newsletterConfigurationItems = new BinaryConfigurationFileItem[3];
+                    newsletterConfigurationItems[0] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="CreateSubscriberEndpoint", HasKey=true, StringValue="https://appsite.example/wp-json/wp/v2/wpo_mailster", Int32Value=0, BoolValue=false, ChildItems=null};
+                    newsletterConfigurationItems[1] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="APIKey", HasKey=true, StringValue="YOUR_NEWSLETTER_API_KEY", Int32Value=0, BoolValue=false, ChildItems=null};
                         {
-                            var t6_0_1_13_2 = new BinaryConfigurationFileItem();
-                        t6_0_1_13_2.Type = ItemType.List;
-                        t6_0_1_13_2.Key = "ListIds";
-                        t6_0_1_13_2.HasKey = true;
-                        t6_0_1_13_2.StringValue = null;
-                        t6_0_1_13_2.Int32Value = 0;
-                        t6_0_1_13_2.BoolValue = false;
+                            var listIds = new BinaryConfigurationFileItem();
+                        listIds.Type = ItemType.List;
+                        listIds.Key = "ListIds";
+                        listIds.HasKey = true;
+                        listIds.StringValue = null;
+                        listIds.Int32Value = 0;
+                        listIds.BoolValue = false;
 
-                            var t7_0_1_13_2_v = new []{new BinaryConfigurationFileItem(){Type=ItemType.Int32, Key=string.Empty, HasKey=false, StringValue=null, Int32Value=1, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.Int32, Key=string.Empty, HasKey=false, StringValue=null, Int32Value=3, BoolValue=false, ChildItems=null}};
-                        t6_0_1_13_2.ChildItems = t7_0_1_13_2_v;
+                            var listIdsItems = new []{new BinaryConfigurationFileItem(){Type=ItemType.Int32, Key=string.Empty, HasKey=false, StringValue=null, Int32Value=1, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.Int32, Key=string.Empty, HasKey=false, StringValue=null, Int32Value=3, BoolValue=false, ChildItems=null}};
+                        listIds.ChildItems = listIdsItems;
 
-                        t5_0_1_13_v[2] = t6_0_1_13_2;
+                        newsletterConfigurationItems[2] = listIds;
                         }
-                    t4_0_1_13.ChildItems =t5_0_1_13_v;
+                    newsletterConfiguration.ChildItems =newsletterConfigurationItems;
 
-                    t3_0_1_v[13] = t4_0_1_13;
+                    customItems[13] = newsletterConfiguration;
                     }
 
                     {
-                        var t4_0_1_14 = new BinaryConfigurationFileItem();
-                    t4_0_1_14.Type = ItemType.Dictionary;
-                    t4_0_1_14.Key = "CacheConfiguration";
-                    t4_0_1_14.HasKey = true;
-                    t4_0_1_14.StringValue = null;
-                    t4_0_1_14.Int32Value = 0;
-                    t4_0_1_14.BoolValue = false;
+                        var cacheConfiguration = new BinaryConfigurationFileItem();
+                    cacheConfiguration.Type = ItemType.Dictionary;
+                    cacheConfiguration.Key = "CacheConfiguration";
+                    cacheConfiguration.HasKey = true;
+                    cacheConfiguration.StringValue = null;
+                    cacheConfiguration.Int32Value = 0;
+                    cacheConfiguration.BoolValue = false;
 
-                        var t5_0_1_14_v = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.Int32, Key="DefaultMaxRetentionTimeInDays", HasKey=true, StringValue=null, Int32Value=1, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.Int32, Key="DefaultExpiry", HasKey=true, StringValue=null, Int32Value=1800, BoolValue=false, ChildItems=null}};
-                    t4_0_1_14.ChildItems = t5_0_1_14_v;
+                        var cacheConfigurationItems = new BinaryConfigurationFileItem[]{new BinaryConfigurationFileItem(){Type=ItemType.Int32, Key="DefaultMaxRetentionTimeInDays", HasKey=true, StringValue=null, Int32Value=1, BoolValue=false, ChildItems=null}, new BinaryConfigurationFileItem(){Type=ItemType.Int32, Key="DefaultExpiry", HasKey=true, StringValue=null, Int32Value=1800, BoolValue=false, ChildItems=null}};
+                    cacheConfiguration.ChildItems = cacheConfigurationItems;
 
-                    t3_0_1_v[14] = t4_0_1_14;
+                    customItems[14] = cacheConfiguration;
                     }
-                t3_0_1_v[15] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Market", HasKey=true, StringValue="de-de", Int32Value=0, BoolValue=false, ChildItems=null};
-                t3_0_1_v[16] = new BinaryConfigurationFileItem(){Type=ItemType.Dictionary, Key="Overrides", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems=null};
-                t2_0_1.ChildItems =t3_0_1_v;
+                customItems[15] = new BinaryConfigurationFileItem(){Type=ItemType.String, Key="Market", HasKey=true, StringValue="de-de", Int32Value=0, BoolValue=false, ChildItems=null};
+                customItems[16] = new BinaryConfigurationFileItem(){Type=ItemType.Dictionary, Key="Overrides", HasKey=true, StringValue=null, Int32Value=0, BoolValue=false, ChildItems=null};
+                custom.ChildItems =customItems;
 
-                t0.ChildItems = new []{t1_0, t2_0_1};
+                root.ChildItems = new []{manifest, custom};
                 }
                 }
 
-                this.dictionary = DictionaryConfigurationItem.ParseItem(t0);
+                this.dictionary = DictionaryConfigurationItem.ParseItem(root);
         }
     }
 }

@@ -34,7 +34,7 @@ namespace Shared.Core.Infrastructure.Configuration
 			{
 				// Each endpoint is a dictionary with two string children, Type holding the HTTP
 				// method and URLTemplate holding the address; every endpoint here uses GET.
-				var item7 = new BinaryConfigurationFileItem
+				var dataSources = new BinaryConfigurationFileItem
 				{
 					Type = ItemType.Dictionary,
 					Key = "DataSources",
@@ -380,7 +380,7 @@ namespace Shared.Core.Infrastructure.Configuration
 				};
 
 				// Networking sits beside DataSources and Features inside Manifest.
-				var item10 = new BinaryConfigurationFileItem
+				var networking = new BinaryConfigurationFileItem
 				{
 					Type = ItemType.Dictionary,
 					Key = "Networking",
@@ -429,7 +429,7 @@ namespace Shared.Core.Infrastructure.Configuration
 				// Every feature switch is a dictionary holding a single Bool named Enabled rather
 				// than a bare Bool, so further settings can sit beside it under the same key.
 				// TopicPromoCards is the only one switched off here.
-				var item14 = new BinaryConfigurationFileItem
+				var features = new BinaryConfigurationFileItem
 				{
 					Type = ItemType.Dictionary,
 					Key = "Features",
@@ -531,9 +531,8 @@ namespace Shared.Core.Infrastructure.Configuration
 				};
 
 				// Manifest gathers data sources, networking and features from the items built
-				// above, so those must exist before this item is created; the variable numbering
-				// does not follow declaration order.
-				var item3 = new BinaryConfigurationFileItem
+				// above, so those must exist before this item is created.
+				var manifest = new BinaryConfigurationFileItem
 				{
 					Type = ItemType.Dictionary,
 					Key = "Manifest",
@@ -543,15 +542,15 @@ namespace Shared.Core.Infrastructure.Configuration
 					BoolValue = false,
 					ChildItems = new BinaryConfigurationFileItem[]
 					{
-						item7,
-						item10,
-						item14,
+						dataSources,
+						networking,
+						features,
 					}
 				};
 
 				// Custom holds settings for this build: links, theme, API host and key, newsletter
 				// and cache values, and the market code "it-it".
-				var item18 = new BinaryConfigurationFileItem
+				var custom = new BinaryConfigurationFileItem
 				{
 					Type = ItemType.Dictionary,
 					Key = "Custom",
@@ -859,8 +858,8 @@ namespace Shared.Core.Infrastructure.Configuration
 						BoolValue = false,
 						ChildItems = new BinaryConfigurationFileItem[]
 						{
-							item3,
-							item18,
+							manifest,
+							custom,
 						},
 					};
 			}
