@@ -34,7 +34,7 @@ namespace Plugins.Learning.Infrastructure.Layout
         protected const string ServiceName = "learning";
         protected readonly IConfigurationManager configurationManager;
         protected readonly IStrings strings;
-        protected readonly IUrls tl;
+        protected readonly IUrls urls;
         protected readonly ITopicsManager topicsManager;
         protected readonly IAnalyticsManager analyticsManager;
 
@@ -46,7 +46,7 @@ namespace Plugins.Learning.Infrastructure.Layout
         {
             this.configurationManager = configurationManager;
             this.strings = strings;
-            tl = urls;
+            this.urls = urls;
             this.topicsManager = topicsManager;
             this.analyticsManager = analyticsManager;
         }
@@ -120,7 +120,7 @@ namespace Plugins.Learning.Infrastructure.Layout
             }
 
             var attribution = CreateAttributionFromProvider(learningResource.Provider);
-            var attributedImageData = CreatedAttributedImageData(learningResource.Images?.FirstOrDefault(), null);
+            var attributedImageData = CreateAttributedImageData(learningResource.Images?.FirstOrDefault(), null);
             Content content = null;
 
             // A bad URL is logged and not thrown, so the Uri stays null and the card is still
@@ -130,7 +130,7 @@ namespace Plugins.Learning.Infrastructure.Layout
                 Logger.Instance.LogMessage("Learning", LoggingLevel.Warning, "Failed to create uri for the learning resource " + learningResource.WebUrl);
             }
 
-            if (!Uri.TryCreate(this.tl.GetGitHubEditUrl(learningResource.Path), UriKind.Absolute, out Uri threeDotMenuEditUri))
+            if (!Uri.TryCreate(this.urls.GetGitHubEditUrl(learningResource.Path), UriKind.Absolute, out Uri threeDotMenuEditUri))
             {
                 Logger.Instance.LogMessage("Learning", LoggingLevel.Warning, "Failed to create edit uri for the learning resource " + learningResource.Path);
             }
@@ -271,7 +271,7 @@ namespace Plugins.Learning.Infrastructure.Layout
         /// An image without both Width and Height is dropped (null) rather than shown at an unknown
         /// size, which also hides the thumbnail.
         /// </summary>
-        private static AttributedImageData CreatedAttributedImageData(LearningImage image, Attribution attribution)
+        private static AttributedImageData CreateAttributedImageData(LearningImage image, Attribution attribution)
         {
             if (!string.IsNullOrWhiteSpace(image?.Url))
             {

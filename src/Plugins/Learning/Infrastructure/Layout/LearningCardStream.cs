@@ -20,7 +20,6 @@ namespace Plugins.Learning.Infrastructure.Layout
     /// </summary>
     public class LearningCardStream : BaseLearningCardStream, ILearningCardStream
     {
-        private readonly IUrls urls;
         private readonly IQueryExecutor<LearningQuery, LearningResources> learningQueryExecutor;
         private readonly IFavoritesManager favoritesManager;
         private LearningQuery query;
@@ -39,7 +38,6 @@ namespace Plugins.Learning.Infrastructure.Layout
                                   IAnalyticsManager analyticsManager)
             : base(configurationManager, strings, urls, topicsManager, analyticsManager)
         {
-            this.urls = urls;
             this.learningQueryExecutor = learningQueryExecutor;
             this.favoritesManager = favoritesManager;
         }
