@@ -104,7 +104,7 @@ namespace Shared.Android.Views
             try
             {
                 await StartViewModelOverrideAsync();
-                CompleteStartAsync();
+                CompleteStart();
             }
             catch (Exception ex)
             {
@@ -115,7 +115,7 @@ namespace Shared.Android.Views
                 catch (Exception logEx)
                 {
                     Logger.Instance.LogError(nameof(BaseFragment<TViewModel>), logEx);
-                    CompleteStartAsync();
+                    CompleteStart();
                 }
             }
         }
@@ -125,7 +125,7 @@ namespace Shared.Android.Views
             return ViewModel.StartAsync();
         }
 
-        private void CompleteStartAsync()
+        private void CompleteStart()
         {
             // Checked here and again on the UI thread, because the view may be destroyed between
             // scheduling and running the callback.

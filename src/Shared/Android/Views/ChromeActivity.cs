@@ -76,9 +76,9 @@ namespace Shared.Android.Views
             this.bottomTabsBehaviour.AdjustLayoutAndSize(this.bottomTabsGuideline);
             foreach (var fragment in this.SupportFragmentManager.Fragments)
             {
-                if (fragment is INotifyOrientationChange e)
+                if (fragment is INotifyOrientationChange notifyOrientationChange)
                 {
-                    e.OnOrientationChanged();
+                    notifyOrientationChange.OnOrientationChanged();
                 }
             }
         }
@@ -409,9 +409,9 @@ namespace Shared.Android.Views
             {
                 this.currentFragment = fragment;
                 this.SelectTabForFragment(this.currentFragment);
-                if (this.currentFragment is INotifyNavigatedTo to)
+                if (this.currentFragment is INotifyNavigatedTo notifyNavigatedTo)
                 {
-                    to.OnNavigatedTo();
+                    notifyNavigatedTo.OnNavigatedTo();
                 }
             }
             else
