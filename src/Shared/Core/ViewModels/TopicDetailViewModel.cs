@@ -210,9 +210,6 @@ namespace Shared.Core.ViewModels
             catch (Exception ex)
             {
                 Logger.Instance.LogMessage(nameof(TopicDetailViewModel), LoggingLevel.Error, ex);
-                
-                var properties = new Dictionary<string, string>();
-                properties.Add("pagecount", Pages.Count.ToString());
             }
 
             return success;
@@ -245,11 +242,6 @@ namespace Shared.Core.ViewModels
                 }
 
                 Logger.Instance.LogMessage(nameof(TopicDetailViewModel), LoggingLevel.Verbose, "SetPages(Pages:{0})", Pages.Count);
-            }
-            else
-            {
-                var properties = new Dictionary<string, string>();
-                properties.Add("pagecount", Pages.Count.ToString());
             }
         }
 
